@@ -75,20 +75,17 @@ public static class Scenes
 			float x = 8 * (car - 1);
 			var body = named["car" + car] = Box("car" + car, x, 0, 0, 2, 1, 4);
 			body.AddComponent<AudioSource>();
-			named["sagonteker" + car] = Part("sagonteker" + car, body, 0.9f, 0, 1.3f);
-			named["solonteker" + car] = Part("solonteker" + car, body, -0.9f, 0, 1.3f);
-			named["sagarkateker" + car] = Part("sagarkateker" + car, body, 0.9f, 0, -1.3f);
-			named["solarkateker" + car] = Part("solarkateker" + car, body, -0.9f, 0, -1.3f);
-			named["silindir" + car] = Part("silindir" + car, body, 0, 0, -1.3f);
-			named["cameraon" + car] = Part("cameraon" + car, body, 0, 1, 2.5f);
-			named["cameraarka" + car] = Part("cameraarka" + car, body, 0, 3, -8);
-			named["cameraust" + car] = Part("cameraust" + car, body, 0, 20, 0);
-			named["cameraust" + car].transform.localEulerAngles = new Vector3(90f, 0f, 0f);
-			foreach (string view in new[] { "cameraon", "cameraarka", "cameraust" })
-			{
-				named[view + car].AddComponent<Camera>();
-				named[view + car].active = car == 1 && view == "cameraarka";
-			}
+			GameObject Named(string part, float px, float py, float pz) => named[part + car] = Part(part + car, body, px, py, pz);
+			Named("sagonteker", 0.9f, 0, 1.3f);
+			Named("solonteker", -0.9f, 0, 1.3f);
+			Named("sagarkateker", 0.9f, 0, -1.3f);
+			Named("solarkateker", -0.9f, 0, -1.3f);
+			Named("silindir", 0, 0, -1.3f);
+			Named("cameraon", 0, 1, 2.5f).AddComponent<Camera>().active = false;
+			Named("cameraarka", 0, 3, -8).AddComponent<Camera>().active = car == 1;
+			var top = Named("cameraust", 0, 20, 0);
+			top.transform.localEulerAngles = new Vector3(90f, 0f, 0f);
+			top.AddComponent<Camera>().active = false;
 			for (int i = 1; i <= 4; i++)
 				Box($"parkcubuklari{car}x{i}", x + (i % 2 == 1 ? -0.7f : 0.7f), 0, i <= 2 ? 15.7f : 12.3f, 0.4f, 1, 0.4f, true)
 					.AddComponent(typeof(hareket1).Assembly.GetType($"parkcubuklari{car}x{i}"));
