@@ -458,7 +458,7 @@ public class hareket1 : MonoBehaviour
 										}
 									}
 								}
-								if (!(touch.phase != TouchPhase.Ended))
+								if (!(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled))
 								{
 									this.direksiyondami = false;
 								}
