@@ -21,7 +21,7 @@ public class LevelTests : Play
 	static string Countdown() => ((GUIText)Object("countdown").GetComponent(typeof(GUIText))).text;
 
 	[Fact]
-	public void L1_driving_steering_and_gears()
+	public void Driving_steering_and_gears()
 	{
 		Run("down 1 1200 90", "wait 30");
 		Assert.True(Car(1).position.z > 0.5f && Pitch(1) > 0.2f);
@@ -41,7 +41,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L2_the_camera_button_cycles_front_rear_and_top()
+	public void The_camera_button_cycles_front_rear_and_top()
 	{
 		Assert.Equal("cameraarka1", Cameras());
 		Run("tap 1180 620");
@@ -53,7 +53,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L3_car_buttons_switch_the_driven_car()
+	public void Car_buttons_switch_the_driven_car()
 	{
 		Run("tap 276 657", "down 1 1200 90", "wait 30");
 		Assert.Equal("cameraarka2", Cameras());
@@ -63,7 +63,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L4_parking_all_three_cars_completes_the_level_and_unlocks_the_next()
+	public void Parking_all_three_cars_completes_the_level_and_unlocks_the_next()
 	{
 		Park(1);
 		Assert.Single(GUI.drawn, d => d.content == "tickicon");
@@ -78,7 +78,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L5_reversing_into_the_wall_crashes()
+	public void Reversing_into_the_wall_crashes()
 	{
 		Run("tap 1180 450", "down 1 1200 90", "wait 200");
 		Assert.True(Drawn("CRASHED") && Drawn("Restart Level") && Drawn("Main Menu"));
@@ -87,7 +87,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L6_the_countdown_runs_out()
+	public void The_countdown_runs_out()
 	{
 		Run("wait 61");
 		Assert.Equal("59", Countdown());
@@ -96,7 +96,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L7_pause_freezes_the_level_until_resumed()
+	public void Pause_freezes_the_level_until_resumed()
 	{
 		Run("down 1 1200 90", "wait 30", "tap 60 650");
 		float z = Car(1).position.z;
@@ -110,7 +110,7 @@ public class LevelTests : Play
 	}
 
 	[Fact]
-	public void L8_the_barrier_swings_between_0_and_90_degrees_after_its_delay()
+	public void The_barrier_swings_between_0_and_90_degrees_after_its_delay()
 	{
 		var angles = new List<float>();
 		for (int frame = 0; frame < 800; frame++)

@@ -8,7 +8,7 @@ public class MenuTests : Play
 	const string Store = "OpenURL market://details?id=com.example.asphaltparking";
 
 	[Fact]
-	public void M1_41_shows_the_second_screen_and_43_goes_back()
+	public void Tapping_41_shows_the_second_screen_and_43_goes_back()
 	{
 		Run("tap 940 610");
 		Assert.Equal("kamera2", Cameras());
@@ -17,21 +17,21 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M2_a_level_button_loads_its_scene()
+	public void A_level_button_loads_its_scene()
 	{
 		Run("tap 940 610", "tap 815 400");
 		Assert.Equal("1", Application.loadedLevelName);
 	}
 
 	[Fact]
-	public void M3_store_buttons_open_the_store_page()
+	public void Store_buttons_open_the_store_page()
 	{
 		Run("tap 940 470", "tap 940 330", "tap 940 190");
 		Assert.Equal(new[] { Store, Store, Store }, Engine.log.Where(l => l.StartsWith("OpenURL")));
 	}
 
 	[Fact]
-	public void M4_escape_quits_from_the_first_screen_only()
+	public void Escape_quits_from_the_first_screen_only()
 	{
 		Run("tap 940 610", "key escape");
 		Assert.False(Engine.quit);
@@ -41,7 +41,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M5_the_ad_opens_the_store_search_or_closes()
+	public void The_ad_opens_the_store_search_or_closes()
 	{
 		Run("wait 1");
 		Assert.True(Drawn("reklam"));
@@ -56,7 +56,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_a_level_stays_locked_until_progress_reaches_it()
+	public void A_level_stays_locked_until_progress_reaches_it()
 	{
 		Run("tap 940 610", "tap 935 400");
 		Assert.Equal("Menu", Application.loadedLevelName);
