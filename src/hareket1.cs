@@ -473,16 +473,16 @@ public class hareket1 : MonoBehaviour
 				{
 					if (this.vites)
 					{
-						if (!(this.hiz >= 0.07999999821186066))
+						if (!(this.hiz >= 0.08f))
 						{
-							this.hiz += 0.0010000000474974513;
+							this.hiz += 0.001f;
 						}
 					}
 					else
 					{
-						if (!(this.hiz <= -0.05999999865889549))
+						if (!(this.hiz <= -0.06f))
 						{
-							this.hiz -= 0.0010000000474974513;
+							this.hiz -= 0.001f;
 						}
 					}
 				}
@@ -494,7 +494,7 @@ public class hareket1 : MonoBehaviour
 						{
 							if (!(this.hiz <= 0.0))
 							{
-								this.hiz -= 0.0020000000949949027;
+								this.hiz -= 0.002f;
 							}
 							if (!(this.hiz >= 0.0))
 							{
@@ -507,7 +507,7 @@ public class hareket1 : MonoBehaviour
 							{
 								if (!(this.hiz >= 0.0))
 								{
-									this.hiz += 0.0020000000949949027;
+									this.hiz += 0.002f;
 								}
 								if (!(this.hiz <= 0.0))
 								{
@@ -522,7 +522,7 @@ public class hareket1 : MonoBehaviour
 						{
 							if (!(this.hiz <= 0.0))
 							{
-								this.hiz -= 0.0010000000474974513;
+								this.hiz -= 0.001f;
 							}
 							if (!(this.hiz >= 0.0))
 							{
@@ -535,7 +535,7 @@ public class hareket1 : MonoBehaviour
 							{
 								if (!(this.hiz >= 0.0))
 								{
-									this.hiz += 0.0010000000474974513;
+									this.hiz += 0.001f;
 								}
 								if (!(this.hiz <= 0.0))
 								{
@@ -565,11 +565,11 @@ public class hareket1 : MonoBehaviour
 				if (!(this.hiz < 0.0))
 				{
 					// Engine pitch rises from 0.2 with the size of the speed in either direction.
-					this.gercekcar.audio.pitch = (float)(0.20000000298023224 + this.hiz);
+					this.gercekcar.audio.pitch = (float)(0.2f + this.hiz);
 				}
 				else
 				{
-					this.gercekcar.audio.pitch = (float)(0.20000000298023224 - this.hiz);
+					this.gercekcar.audio.pitch = (float)(0.2f - this.hiz);
 				}
 			}
 		}
