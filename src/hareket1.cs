@@ -242,13 +242,13 @@ public class hareket1 : MonoBehaviour
 					for (int i = 0; i < Input.touchCount; i++)
 					{
 						Touch touch = Input.touches[i];
-						if (!(touch.position.x < (float)(Screen.width / 2)))
+						if (!(touch.position.x < Screen.width / 2))
 						{
 							if (!(touch.phase != TouchPhase.Began))
 							{
 								// Camera button area: right of 6/7 width, near the top; taps cycle
 								// top view, front view, rear view, in that order.
-								if (!(touch.position.x <= (float)(Screen.width * 6 / 7)) && !(touch.position.x >= (float)(Screen.width * 55 / 56)) && !(touch.position.y >= (float)(Screen.height * 29 / 30)) && !(touch.position.y <= (float)(Screen.height * 116 / 120 - Screen.width * 15 / 120)))
+								if (!(touch.position.x <= Screen.width * 6 / 7) && !(touch.position.x >= Screen.width * 55 / 56) && !(touch.position.y >= Screen.height * 29 / 30) && !(touch.position.y <= Screen.height * 116 / 120 - Screen.width * 15 / 120))
 								{
 									if (this.hangicamera == 0)
 									{
@@ -275,7 +275,7 @@ public class hareket1 : MonoBehaviour
 								// Gear button area, between half and three quarters of screen
 								// height on the right strip; each tap flips between forward and
 								// reverse.
-								if (!(touch.position.x <= (float)(Screen.width * 6 / 7)) && !(touch.position.x >= (float)Screen.width) && !(touch.position.y <= (float)(Screen.height / 2)) && !(touch.position.y >= (float)(Screen.height * 3 / 4)))
+								if (!(touch.position.x <= Screen.width * 6 / 7) && !(touch.position.x >= Screen.width) && !(touch.position.y <= Screen.height / 2) && !(touch.position.y >= Screen.height * 3 / 4))
 								{
 									if (this.vites)
 									{
@@ -295,7 +295,7 @@ public class hareket1 : MonoBehaviour
 							{
 								// Brake area is 27/42 to 34/42 of the width in the bottom quarter;
 								// gas is the right strip from 6/7 width in the bottom quarter.
-								if (!(touch.position.x >= (float)(Screen.width * 34 / 42)) && !(touch.position.x <= (float)(Screen.width * 27 / 42)) && !(touch.position.y >= (float)(Screen.height / 4)))
+								if (!(touch.position.x >= Screen.width * 34 / 42) && !(touch.position.x <= Screen.width * 27 / 42) && !(touch.position.y >= Screen.height / 4))
 								{
 									this.frendugme = true;
 								}
@@ -303,7 +303,7 @@ public class hareket1 : MonoBehaviour
 								{
 									this.frendugme = false;
 								}
-								if (!(touch.position.x <= (float)(Screen.width * 6 / 7)) && !(touch.position.x >= (float)Screen.width) && !(touch.position.y >= (float)(Screen.height / 4)))
+								if (!(touch.position.x <= Screen.width * 6 / 7) && !(touch.position.x >= Screen.width) && !(touch.position.y >= Screen.height / 4))
 								{
 									this.hizdugme = true;
 								}
@@ -320,12 +320,12 @@ public class hareket1 : MonoBehaviour
 						}
 						else
 						{
-							if (!(touch.position.x >= (float)(Screen.width / 2)))
+							if (!(touch.position.x >= Screen.width / 2))
 							{
 								// The wheel occupies a square of side half the screen height in
 								// the lower-left corner; the x limit uses height because the wheel
 								// is sized by height.
-								if (!(touch.phase != TouchPhase.Began) && !(touch.position.x <= 0f) && !(touch.position.y >= (float)(Screen.height / 2)) && !(touch.position.x >= (float)(Screen.height / 2)) && !(touch.position.y <= 0f))
+								if (!(touch.phase != TouchPhase.Began) && !(touch.position.x <= 0f) && !(touch.position.y >= Screen.height / 2) && !(touch.position.x >= Screen.height / 2) && !(touch.position.y <= 0f))
 								{
 									this.ilkdokunmax = touch.position.x;
 									this.ilkdokunmay = touch.position.y;
@@ -339,7 +339,7 @@ public class hareket1 : MonoBehaviour
 									// 360 degrees for a drag of one screen height. Entering a new
 									// quarter re-anchors the start point and the base angle so the
 									// angle does not jump.
-									if (!(touch.position.x <= 0f) && !(touch.position.y >= (float)(Screen.height / 2)) && !(touch.position.x >= (float)(Screen.height / 4)) && !(touch.position.y <= (float)(Screen.height / 4)))
+									if (!(touch.position.x <= 0f) && !(touch.position.y >= Screen.height / 2) && !(touch.position.x >= Screen.height / 4) && !(touch.position.y <= Screen.height / 4))
 									{
 										if (!this.ilkkeza)
 										{
@@ -356,7 +356,7 @@ public class hareket1 : MonoBehaviour
 										// Example on a 720 px tall screen: a drag 72 px right and
 										// 36 px up from the anchor adds 36 + 18 = 54 degrees to
 										// the base angle.
-										this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / (double)Screen.height * 360.0 + (this.dokunmay - this.ilkdokunmay) / (double)Screen.height * 360.0 + this.deger;
+										this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / Screen.height * 360.0 + (this.dokunmay - this.ilkdokunmay) / Screen.height * 360.0 + this.deger;
 										// The wheel is limited to one full turn each way.
 										if (!(this.direksiyonaci <= 360.0))
 										{
@@ -369,7 +369,7 @@ public class hareket1 : MonoBehaviour
 									}
 									else
 									{
-										if (!(touch.position.x <= (float)(Screen.height / 4)) && !(touch.position.y >= (float)(Screen.height / 2)) && !(touch.position.x >= (float)(Screen.height / 2)) && !(touch.position.y <= (float)(Screen.height / 4)))
+										if (!(touch.position.x <= Screen.height / 4) && !(touch.position.y >= Screen.height / 2) && !(touch.position.x >= Screen.height / 2) && !(touch.position.y <= Screen.height / 4))
 										{
 											if (!this.ilkkezb)
 											{
@@ -383,7 +383,7 @@ public class hareket1 : MonoBehaviour
 											}
 											this.dokunmax = touch.position.x;
 											this.dokunmay = touch.position.y;
-											this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / (double)Screen.height * 360.0 + (this.dokunmay - this.ilkdokunmay) / (double)Screen.height * -360.0 + this.deger;
+											this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / Screen.height * 360.0 + (this.dokunmay - this.ilkdokunmay) / Screen.height * -360.0 + this.deger;
 											if (!(this.direksiyonaci <= 360.0))
 											{
 												this.direksiyonaci = 360.0;
@@ -395,7 +395,7 @@ public class hareket1 : MonoBehaviour
 										}
 										else
 										{
-											if (!(touch.position.x <= 0f) && !(touch.position.y >= (float)(Screen.height / 4)) && !(touch.position.x >= (float)(Screen.height / 4)) && !(touch.position.y <= 0f))
+											if (!(touch.position.x <= 0f) && !(touch.position.y >= Screen.height / 4) && !(touch.position.x >= Screen.height / 4) && !(touch.position.y <= 0f))
 											{
 												if (!this.ilkkezc)
 												{
@@ -409,7 +409,7 @@ public class hareket1 : MonoBehaviour
 												}
 												this.dokunmax = touch.position.x;
 												this.dokunmay = touch.position.y;
-												this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / (double)Screen.height * -360.0 + (this.dokunmay - this.ilkdokunmay) / (double)Screen.height * 360.0 + this.deger;
+												this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / Screen.height * -360.0 + (this.dokunmay - this.ilkdokunmay) / Screen.height * 360.0 + this.deger;
 												if (!(this.direksiyonaci <= 360.0))
 												{
 													this.direksiyonaci = 360.0;
@@ -421,7 +421,7 @@ public class hareket1 : MonoBehaviour
 											}
 											else
 											{
-												if (!(touch.position.x <= (float)(Screen.height / 4)) && !(touch.position.y >= (float)(Screen.height / 4)) && !(touch.position.x >= (float)(Screen.height / 2)) && !(touch.position.y <= 0f))
+												if (!(touch.position.x <= Screen.height / 4) && !(touch.position.y >= Screen.height / 4) && !(touch.position.x >= Screen.height / 2) && !(touch.position.y <= 0f))
 												{
 													if (!this.ilkkezd)
 													{
@@ -435,7 +435,7 @@ public class hareket1 : MonoBehaviour
 													}
 													this.dokunmax = touch.position.x;
 													this.dokunmay = touch.position.y;
-													this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / (double)Screen.height * -360.0 + (this.dokunmay - this.ilkdokunmay) / (double)Screen.height * -360.0 + this.deger;
+													this.direksiyonaci = (this.dokunmax - this.ilkdokunmax) / Screen.height * -360.0 + (this.dokunmay - this.ilkdokunmay) / Screen.height * -360.0 + this.deger;
 													if (!(this.direksiyonaci <= 360.0))
 													{
 														this.direksiyonaci = 360.0;
@@ -584,7 +584,7 @@ public class hareket1 : MonoBehaviour
 		{
 			// Freezing time stops the countdown ticks so the shown completion time stays fixed.
 			Time.timeScale = 0f;
-			GUI.Box(new Rect(0f, 0f, (float)width, (float)height), string.Empty);
+			GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
 			// Scene names must be level numbers. Progress is raised only when this level equals
 			// the highest unlocked one, so replaying an older level never lowers it.
 			if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
@@ -600,16 +600,16 @@ public class hareket1 : MonoBehaviour
 				PreviewLabs.PlayerPrefs.SetInt("kacacik", int.Parse(Application.loadedLevelName.ToString()) + 1);
 				PreviewLabs.PlayerPrefs.Flush();
 			}
-			GUI.Label(new Rect(0f, (float)(height / 20), (float)width, (float)(height / 8)), "COMPLETED IN " + (this.ilksayi - this.sayigeri).ToString() + " SECONDS");
-			if (GUI.Button(new Rect((float)(width / 4), (float)(height / 6), (float)(width / 2), (float)(height / 6)), "Next Level"))
+			GUI.Label(new Rect(0f, height / 20, width, height / 8), "COMPLETED IN " + (this.ilksayi - this.sayigeri).ToString() + " SECONDS");
+			if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Next Level"))
 			{
 				Application.LoadLevel((int.Parse(Application.loadedLevelName.ToString()) + 1).ToString());
 			}
-			if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 5), (float)(width / 2), (float)(height / 6)), "Restart Level"))
+			if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Level"))
 			{
 				Application.LoadLevel(Application.loadedLevelName.ToString());
 			}
-			if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 8), (float)(width / 2), (float)(height / 6)), "Main Menu"))
+			if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
 			{
 				Application.LoadLevel("Menu");
 			}
@@ -618,13 +618,13 @@ public class hareket1 : MonoBehaviour
 		{
 			if (this.kaza)
 			{
-				GUI.Box(new Rect(0f, 0f, (float)width, (float)height), string.Empty);
-				GUI.Label(new Rect((float)(width / 4), (float)(height / 20), (float)(width / 2), (float)(height / 8)), "CRASHED");
-				if (GUI.Button(new Rect((float)(width / 4), (float)(height / 6), (float)(width / 2), (float)(height / 6)), "Restart Level"))
+				GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
+				GUI.Label(new Rect(width / 4, height / 20, width / 2, height / 8), "CRASHED");
+				if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Restart Level"))
 				{
 					Application.LoadLevel(Application.loadedLevelName.ToString());
 				}
-				if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 5), (float)(width / 2), (float)(height / 6)), "Main Menu"))
+				if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 				{
 					Application.LoadLevel("Menu");
 				}
@@ -633,18 +633,18 @@ public class hareket1 : MonoBehaviour
 			{
 				if (this.pausemi)
 				{
-					GUI.Box(new Rect(0f, 0f, (float)width, (float)height), string.Empty);
-					if (GUI.Button(new Rect((float)(width / 4), (float)(height / 6), (float)(width / 2), (float)(height / 6)), "Resume Game"))
+					GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
+					if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Resume Game"))
 					{
 						Time.timeScale = 1f;
 						this.pausemi = false;
 					}
-					if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 5), (float)(width / 2), (float)(height / 6)), "Restart Game"))
+					if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Game"))
 					{
 						Application.LoadLevel(Application.loadedLevelName.ToString());
 						this.pausemi = false;
 					}
-					if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 8), (float)(width / 2), (float)(height / 6)), "Main Menu"))
+					if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
 					{
 						Application.LoadLevel("Menu");
 						Time.timeScale = 1f;
@@ -655,13 +655,13 @@ public class hareket1 : MonoBehaviour
 				{
 					if (this.suredoldumu)
 					{
-						GUI.Box(new Rect(0f, 0f, (float)width, (float)height), string.Empty);
-						GUI.Label(new Rect((float)(width / 4), (float)(height / 20), (float)(width / 2), (float)(height / 8)), "Time is Over");
-						if (GUI.Button(new Rect((float)(width / 4), (float)(height / 6), (float)(width / 2), (float)(height / 6)), "Restart Level"))
+						GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
+						GUI.Label(new Rect(width / 4, height / 20, width / 2, height / 8), "Time is Over");
+						if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Restart Level"))
 						{
 							Application.LoadLevel(Application.loadedLevelName.ToString());
 						}
-						if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 5), (float)(width / 2), (float)(height / 6)), "Main Menu"))
+						if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 						{
 							Application.LoadLevel("Menu");
 						}
@@ -674,29 +674,29 @@ public class hareket1 : MonoBehaviour
 		{
 			if (!(this.cubuk1onay1 && this.cubuk2onay1 && this.cubuk3onay1 && this.cubuk4onay1 && this.cubuk1onay2 && this.cubuk2onay2 && this.cubuk3onay2 && this.cubuk4onay2 && this.cubuk1onay3 && this.cubuk2onay3 && this.cubuk3onay3 && this.cubuk4onay3))
 			{
-				GUI.Button(new Rect((float)(width * 6 / 7), (float)(height * 3 / 4), (float)(width / 7), (float)(height / 4)), this.gazTexture);
-				GUI.Button(new Rect((float)(width * 6 / 7), (float)(height / 30), (float)(width / 8), (float)(width / 8)), this.cameraresmi);
-				GUI.Button(new Rect((float)(width * 6 / 7), (float)(height / 4), (float)(width / 7), (float)(height / 4)), this.hangivitesTexture);
-				if (GUI.Button(new Rect((float)10, (float)10, (float)(width / 12), (float)(width / 12)), this.pause))
+				GUI.Button(new Rect(width * 6 / 7, height * 3 / 4, width / 7, height / 4), this.gazTexture);
+				GUI.Button(new Rect(width * 6 / 7, height / 30, width / 8, width / 8), this.cameraresmi);
+				GUI.Button(new Rect(width * 6 / 7, height / 4, width / 7, height / 4), this.hangivitesTexture);
+				if (GUI.Button(new Rect(10f, 10f, width / 12, width / 12), this.pause))
 				{
 					this.pausemi = true;
 					Time.timeScale = 0f;
 				}
 				if (this.cubuk1onay1 && this.cubuk2onay1 && this.cubuk3onay1 && this.cubuk4onay1)
 				{
-					GUI.Button(new Rect((float)(10 + width / 12), (float)(10 + width / 12), (float)(width / 12), (float)(width / 12)), this.tickicon);
+					GUI.Button(new Rect(10 + width / 12, 10 + width / 12, width / 12, width / 12), this.tickicon);
 				}
 				if (this.cubuk1onay2 && this.cubuk2onay2 && this.cubuk3onay2 && this.cubuk4onay2)
 				{
-					GUI.Button(new Rect((float)(10 + width / 6), (float)(10 + width / 12), (float)(width / 12), (float)(width / 12)), this.tickicon);
+					GUI.Button(new Rect(10 + width / 6, 10 + width / 12, width / 12, width / 12), this.tickicon);
 				}
 				if (this.cubuk1onay3 && this.cubuk2onay3 && this.cubuk3onay3 && this.cubuk4onay3)
 				{
-					GUI.Button(new Rect((float)(10 + width / 4), (float)(10 + width / 12), (float)(width / 12), (float)(width / 12)), this.tickicon);
+					GUI.Button(new Rect(10 + width / 4, 10 + width / 12, width / 12, width / 12), this.tickicon);
 				}
 				// Switching cars zeroes speed, resets to forward gear and shows that car's rear
 				// camera; the next camera tap then moves to its front view.
-				if (GUI.Button(new Rect((float)(10 + width / 12), 10f, (float)(width / 12), (float)(width / 12)), this.birtexture) && this.hangiaraba != 1)
+				if (GUI.Button(new Rect(10 + width / 12, 10f, width / 12, width / 12), this.birtexture) && this.hangiaraba != 1)
 				{
 					this.sagonteker = this.sagonteker1;
 					this.solonteker = this.solonteker1;
@@ -725,7 +725,7 @@ public class hareket1 : MonoBehaviour
 					this.cameraarka3.active = false;
 					this.cameraust3.active = false;
 				}
-				if (GUI.Button(new Rect((float)(10 + width / 6), 10f, (float)(width / 12), (float)(width / 12)), this.ikitexture) && this.hangiaraba != 2)
+				if (GUI.Button(new Rect(10 + width / 6, 10f, width / 12, width / 12), this.ikitexture) && this.hangiaraba != 2)
 				{
 					this.sagonteker = this.sagonteker2;
 					this.solonteker = this.solonteker2;
@@ -754,7 +754,7 @@ public class hareket1 : MonoBehaviour
 					this.cameraarka3.active = false;
 					this.cameraust3.active = false;
 				}
-				if (GUI.Button(new Rect((float)(10 + width / 4), 10f, (float)(width / 12), (float)(width / 12)), this.uctexture) && this.hangiaraba != 3)
+				if (GUI.Button(new Rect(10 + width / 4, 10f, width / 12, width / 12), this.uctexture) && this.hangiaraba != 3)
 				{
 					this.sagonteker = this.sagonteker3;
 					this.solonteker = this.solonteker3;
@@ -783,11 +783,11 @@ public class hareket1 : MonoBehaviour
 					this.cameraarka3.active = true;
 					this.cameraust3.active = false;
 				}
-				GUI.Button(new Rect((float)(width * 9 / 14), (float)(height * 3 / 4), (float)(width / 6), (float)(height / 4)), this.frenTexture);
+				GUI.Button(new Rect(width * 9 / 14, height * 3 / 4, width / 6, height / 4), this.frenTexture);
 				// The rotation is applied to everything drawn after it in this OnGUI, so the wheel
 				// texture must stay the last thing drawn.
-				GUIUtility.RotateAroundPivot((float)this.direksiyonaci, new Vector2((float)(height / 4), (float)(Screen.height - height / 4)));
-				GUI.DrawTexture(new Rect(0f, (float)(height / 2), (float)(height / 2), (float)(height / 2)), this.direksiyon, ScaleMode.StretchToFill, true, 0f);
+				GUIUtility.RotateAroundPivot((float)this.direksiyonaci, new Vector2(height / 4, Screen.height - height / 4));
+				GUI.DrawTexture(new Rect(0f, height / 2, height / 2, height / 2), this.direksiyon, ScaleMode.StretchToFill, true, 0f);
 			}
 		}
 	}
