@@ -193,8 +193,8 @@ public class hareket1 : MonoBehaviour
 		base.InvokeRepeating("gerisayim", 1f, 1f);
 		// The countdown label's starting text must parse as an integer; it seeds both the
 		// remaining time and the start value used for the completion time.
-		this.sayigeri = int.Parse(this.countdown.text.ToString());
-		this.ilksayi = int.Parse(this.countdown.text.ToString());
+		this.sayigeri = int.Parse(this.countdown.text);
+		this.ilksayi = int.Parse(this.countdown.text);
 	}
 
 	public virtual void Awake()
@@ -589,25 +589,25 @@ public class hareket1 : MonoBehaviour
 			// the highest unlocked one, so replaying an older level never lowers it.
 			if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
 			{
-				if (PreviewLabs.PlayerPrefs.GetInt("kacacik") == int.Parse(Application.loadedLevelName.ToString()))
+				if (PreviewLabs.PlayerPrefs.GetInt("kacacik") == int.Parse(Application.loadedLevelName))
 				{
-					PreviewLabs.PlayerPrefs.SetInt("kacacik", int.Parse(Application.loadedLevelName.ToString()) + 1);
+					PreviewLabs.PlayerPrefs.SetInt("kacacik", int.Parse(Application.loadedLevelName) + 1);
 					PreviewLabs.PlayerPrefs.Flush();
 				}
 			}
 			else
 			{
-				PreviewLabs.PlayerPrefs.SetInt("kacacik", int.Parse(Application.loadedLevelName.ToString()) + 1);
+				PreviewLabs.PlayerPrefs.SetInt("kacacik", int.Parse(Application.loadedLevelName) + 1);
 				PreviewLabs.PlayerPrefs.Flush();
 			}
 			GUI.Label(new Rect(0f, height / 20, width, height / 8), "COMPLETED IN " + (this.ilksayi - this.sayigeri).ToString() + " SECONDS");
 			if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Next Level"))
 			{
-				Application.LoadLevel((int.Parse(Application.loadedLevelName.ToString()) + 1).ToString());
+				Application.LoadLevel((int.Parse(Application.loadedLevelName) + 1).ToString());
 			}
 			if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Level"))
 			{
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 			}
 			if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
 			{
@@ -622,7 +622,7 @@ public class hareket1 : MonoBehaviour
 				GUI.Label(new Rect(width / 4, height / 20, width / 2, height / 8), "CRASHED");
 				if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Restart Level"))
 				{
-					Application.LoadLevel(Application.loadedLevelName.ToString());
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 				{
@@ -641,7 +641,7 @@ public class hareket1 : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Game"))
 					{
-						Application.LoadLevel(Application.loadedLevelName.ToString());
+						Application.LoadLevel(Application.loadedLevelName);
 						this.pausemi = false;
 					}
 					if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
@@ -659,7 +659,7 @@ public class hareket1 : MonoBehaviour
 						GUI.Label(new Rect(width / 4, height / 20, width / 2, height / 8), "Time is Over");
 						if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Restart Level"))
 						{
-							Application.LoadLevel(Application.loadedLevelName.ToString());
+							Application.LoadLevel(Application.loadedLevelName);
 						}
 						if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 						{

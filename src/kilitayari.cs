@@ -8,8 +8,7 @@ public class kilitayari : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (PreviewLabs.PlayerPrefs.HasKey("kacacik") == flag)
+		if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
 		{
 			this.kacacik = PreviewLabs.PlayerPrefs.GetInt("kacacik");
 			PreviewLabs.PlayerPrefs.Flush();
